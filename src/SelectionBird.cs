@@ -167,9 +167,7 @@ public class SelectionBird : MonoBehaviour {
                     AudioSource.PlayClipAtPoint(playClickSound, transform.position);
 					
 					Loading=true;
-					// Calling an iterator method without StartCoroutine does not run its body, so
-					// the activity indicator does not start here.
-					showLoadingLevels();
+					StartCoroutine(showLoadingLevels());
 					
 					
 					// Loads synchronously in the same frame, so the Loading texture set just above
