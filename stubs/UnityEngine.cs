@@ -194,7 +194,7 @@ namespace UnityEngine {
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T>(); }
 		// Calls the method of that name, public or not, on each component of the object
 		public void SendMessage (string methodName) {
-			foreach (var component in gameObject.components.ToList()) {
+			foreach (var component in gameObject.components) {
 				var method = component.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 				if (method != null) method.Invoke(component, null);
 			}
