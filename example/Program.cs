@@ -32,7 +32,8 @@ for (int frame = 1; frame < args.Length; frame++) {
 	var keys = new List<KeyCode>();
 	Input.axes.Clear();
 	Input.click = null;
-	foreach (var item in args[frame].Split('+')) {
+	Time.frameCount = frame;
+	foreach (var item in args[frame].Split('+', StringSplitOptions.RemoveEmptyEntries)) {
 		var axis = item.Split('=');
 		var point = item.Split(':');
 		if (axis.Length == 2)

@@ -85,6 +85,8 @@ namespace UnityEngine {
 
 	public static class Time {
 		public static float timeScale = 1;
+		// The host counts the frames it plays
+		public static int frameCount;
 	}
 
 	public static class Debug {

@@ -21,6 +21,7 @@ public class ScriptTests {
 	void Frame (Component script, Vector3? click, params KeyCode[] keys) {
 		Input.click = click;
 		Input.SetKeys(keys);
+		Time.frameCount++;
 		script.SendMessage("Update");
 		script.SendMessage("OnGUI");
 	}
@@ -67,9 +68,13 @@ public class ScriptTests {
 	}
 
 	[Fact]
-	public void UnityadsShowsAnAd () {
-		scene.AddComponent<unityads>().SendMessage("Start");
-		Assert.Contains("Showing an ad", output.ToString());
+	public void UnityadsShowsTheAdOnceWhenReady () {
+		var ads = scene.AddComponent<unityads>();
+		ads.SendMessage("Start");
+		Frame(ads, null);
+		Frame(ads, null);
+		// Not ready in Start's frame; shown once on the next
+		Assert.Equal(2, output.ToString().Split("Showing an ad").Length);
 	}
 
 	[Fact]
