@@ -94,10 +94,10 @@ public class SelectionBird : MonoBehaviour {
 	void OnGUI()
 	{
 	    GUI.DrawTexture(new Rect(0,0,w,h),BG);
-		GUI.Box(new Rect(w*0.35f, h*0.05f , w*0.6f, w*0.11f), string.Empty, Pigeon);
-		GUI.Box(new Rect(w*0.35f, h*0.25f , w*0.6f, w*0.11f), string.Empty, Crow);
-		GUI.Box(new Rect(w*0.35f, h*0.45f , w*0.6f, w*0.11f), string.Empty, Duck);
-		GUI.Box(new Rect(w*0.35f, h*0.65f , w*0.6f, w*0.11f), string.Empty, Hawk);
+		GUI.Box(PigeonRect, string.Empty, Pigeon);
+		GUI.Box(CrowRect, string.Empty, Crow);
+		GUI.Box(DuckRect, string.Empty, Duck);
+		GUI.Box(HawkRect, string.Empty, Hawk);
 	
 		
 		
